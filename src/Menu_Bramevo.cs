@@ -8,6 +8,12 @@ public class Menu_Bramevo : MonoBehaviour {
     public GUITexture DialyChallengeBtn;
     public static bool worldclick = false;
     public static int pagevisitcounter=0;
+    public static Menu_Bramevo mee;
+    public GameObject BackGroundUpgrade, upgradeCharacter, upgradeBike;
+
+	void Awake () {
+		mee = this;
+	}
 	void start () {
 	}
 	
@@ -49,9 +55,9 @@ public class Menu_Bramevo : MonoBehaviour {
       iTween.MoveTo(GameObject.Find("UpgradeBtn"), iTween.Hash("x", .89, "time", .5, "delay", 1.800));
       iTween.MoveTo(GameObject.Find("Upgradebtn1"), iTween.Hash("x", .83, "time", .5, "delay", 1.400));
 
-      Menu_Vallavex.mee. BackGroundUpgrade.gameObject.SetActive(false);
-      Menu_Vallavex.mee.upgradeCharacter.gameObject.SetActive(false);
-      Menu_Vallavex.mee.upgradeBike.gameObject.SetActive(false);
+      Menu_Bramevo.mee. BackGroundUpgrade.gameObject.SetActive(false);
+      Menu_Bramevo.mee.upgradeCharacter.gameObject.SetActive(false);
+      Menu_Bramevo.mee.upgradeBike.gameObject.SetActive(false);
       
   }
 

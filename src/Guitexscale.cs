@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Guitexscale : MonoBehaviour {
+
+	public static float ydashval, zval;
+
+	public static void buttoncalculations (float width, float height, float screenwidth, float screenheight) {
+		ydashval = screenwidth / width;
+		zval = screenwidth / height;
+	}
+}

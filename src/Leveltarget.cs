@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Leveltarget : MonoBehaviour {
+
+	public static string Snaphelp = "Snaphelp";
+	public static int Scoretoassign;
+}
