@@ -8,7 +8,7 @@ using System.Linq;
 namespace UnityEngine {
 
 	public static class Host {
-		public const float frame = 1f / 64;
+		const float frame = 1f / 64;
 		public static List<string> log = new List<string>();
 		public static string openedURL;
 		internal static List<Timer> timers = new List<Timer>();
