@@ -130,11 +130,13 @@ namespace UnityEngine {
 	public static class Physics {
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) {
 			hitInfo = new RaycastHit();
-			foreach (Collider collider in GameObject.All<Collider>())
-				if (collider.enabled && collider.gameObject.activeInHierarchy && collider.Distance(ray) < distance) {
-					distance = collider.Distance(ray);
+			foreach (Collider collider in GameObject.All<Collider>()) {
+				float d = collider.Distance(ray);
+				if (collider.enabled && collider.gameObject.activeInHierarchy && d < distance) {
+					distance = d;
 					hitInfo.transform = collider.transform;
 				}
+			}
 			return hitInfo.transform;
 		}
 	}
