@@ -22,8 +22,8 @@ public class SelectLevelNew : MonoBehaviour {
 	
 	void BtnClicks(Vector2 position){
 		if(GameObject.Find("backSelLevel").guiTexture.GetScreenRect().Contains(position)){
-			Menu_Bramevo.MenuPageUp();
-			Menu_Bramevo.LevelSelectionDown();
+			MenuTweens.MenuPageUp();
+			MenuTweens.LevelSelectionDown();
 			iTween.FadeTo(GameObject.Find("SelectLevelBg"),iTween.Hash("alpha",0,"time",1));
 			print("this is back btn");
 		}

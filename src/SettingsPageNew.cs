@@ -19,8 +19,8 @@ public class SettingsPageNew : MonoBehaviour {
 			print("this is promo btn page");
 		}
 		if(GameObject.Find("backSettingsPage").guiTexture.GetScreenRect().Contains(position)){
-			Menu_Bramevo.SettingsPageDown();
-			Menu_Bramevo.MenuPageUp();
+			MenuTweens.SettingsPageDown();
+			MenuTweens.MenuPageUp();
 			iTween.FadeTo(GameObject.Find("Cube"),iTween.Hash("alpha",0,"time",0.5));
 			print("this is back btn store page");
 		}

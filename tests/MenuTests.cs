@@ -7,7 +7,7 @@ public class MenuTests : SceneTest {
 		"StoreBtn", "MoregamesBtn", "UpgradeBtn", "Upgradebtn1", "TitleName", "DialyChallengeBtn", "UserlvlBtn", "OptionBtn", "Plane001",
 		"AchivmentBtn", "LeaderboardBtn", "SetOptionBtn", "SelectLevelBg", "AllLevels", "nextSelLevel", "prevSelLevel", "World1CubeParent",
 		"World2CubeParent", "World3CubeParent", "World4CubeParent", "World5CubeParent", "blackSceen", "Cube" };
-	Menu_Bramevo menu;
+	MenuTweens menu;
 	Vector3 back = new Vector3(640, 576, 0);
 
 	public MenuTests() {
@@ -20,7 +20,7 @@ public class MenuTests : SceneTest {
 		backSelLevel.parent = new GameObject("SelectLevel").transform;
 		backSelLevel.parent.position = new Vector3(0, -1, 0);
 		backSelLevel.localPosition = new Vector3(0.5f, 1.8f, 0);
-		menu = new GameObject("Menu_Bramevo").AddComponent<Menu_Bramevo>();
+		menu = new GameObject("MenuTweens").AddComponent<MenuTweens>();
 		menu.BackGroundUpgrade = Make("BackGroundUpgrade");
 		menu.upgradeCharacter = Make("upgradeCharacter");
 		menu.upgradeBike = Make("upgradeBike");
@@ -28,30 +28,30 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void MenuPagesMoveFadeAndScaleWhatTheyName() {
-		Menu_Bramevo.MenuPageUp();
+		MenuTweens.MenuPageUp();
 		Host.Run(2.4f);
 		Assert.Equal(-0.2228339f, At("TitleBike").x, 4);
 		Assert.Equal(0.3786049f, At("MoregamesBtn").y, 4);
 		Assert.False(menu.BackGroundUpgrade.activeSelf || menu.upgradeCharacter.activeSelf || menu.upgradeBike.activeSelf);
-		Menu_Bramevo.MenuPageDown();
+		MenuTweens.MenuPageDown();
 		Host.Run(0.9f);
 		Assert.Equal(27.6701f, At("TitleBike").x, 4);
-		Menu_Bramevo.SettingsPageUp();
+		MenuTweens.SettingsPageUp();
 		Host.Run(1.7f);
 		Assert.Equal(0.25f, At("LeaderboardBtn").y, 4);
-		Menu_Bramevo.SettingsPageDown();
+		MenuTweens.SettingsPageDown();
 		Host.Run(1.3f);
 		Assert.Equal(0, Alpha("AchivmentBtn"));
-		Menu_Bramevo.LevelSelectionUp();
+		MenuTweens.LevelSelectionUp();
 		Host.Run(1.1f);
 		Assert.Equal(1.8f, GameObject.Find("backSelLevel").transform.localPosition.y, 4);
-		Menu_Bramevo.MenuPageUp2();
+		MenuTweens.MenuPageUp2();
 		Host.Run(2.9f);
 		Assert.Equal(1120, GameObject.Find("Plane001").transform.localScale.x, 4);
 		Camera.main.fieldOfView = 40;
-		Menu_Bramevo.CamTween();
+		MenuTweens.CamTween();
 		Assert.Equal(42, Camera.main.fieldOfView, 4);
-		Menu_Bramevo.Overtween();
+		MenuTweens.Overtween();
 		Host.Run(1.6f);
 		Assert.Equal(60, Camera.main.fieldOfView);
 		Assert.Equal(new Vector3(0, 1, -10), At("Main Camera"));
@@ -64,7 +64,7 @@ public class MenuTests : SceneTest {
 		select.Worldstex = new GameObject[] { Make("World1"), Make("World2"), Make("World3") };
 		Store();
 		MobileNativeDialog.shown = null;
-		Menu_Bramevo.pagevisitcounter = 0;
+		MenuTweens.pagevisitcounter = 0;
 	}
 
 	[Fact]
@@ -76,7 +76,7 @@ public class MenuTests : SceneTest {
 		unlockAll.enabled = false;
 		for (int visit = 1; visit <= 3; visit++) {
 			Assert.Null(MobileNativeDialog.shown);
-			Menu_Bramevo.LevelSelectionUp();
+			MenuTweens.LevelSelectionUp();
 			Host.Run(1.1f);
 			Host.Click(back);
 			Host.Run(2.4f);
@@ -100,7 +100,7 @@ public class MenuTests : SceneTest {
 		Assert.Equal(0, At("TitleBike").x);
 		Assert.Equal(1, Alpha("SelectLevelBg"));
 		PlayerPrefs.SetInt("UnlockAllLevelCount", 1);
-		Menu_Bramevo.pagevisitcounter = 2;
+		MenuTweens.pagevisitcounter = 2;
 		Host.Click(back);
 		Assert.False(MenuBtns.Instance.BTN_UNLOCK_ALL_LEVELS.GetComponent<SpriteRenderer>().enabled);
 		MobileNativeDialog.shown.Answer(MNDialogResult.NO);

@@ -1,14 +1,14 @@
 using UnityEngine;
 
-public class Menu_Bramevo : MonoBehaviour {
+public class MenuTweens : MonoBehaviour {
 
-    private static Menu_Bramevo _instance = null;
+    private static MenuTweens _instance = null;
     public GUITexture TitleName;
     public GUITexture DailyChallangeTimer;
     public GUITexture DialyChallengeBtn;
     public static bool worldclick = false;
     public static int pagevisitcounter=0;
-    public static Menu_Bramevo mee;
+    public static MenuTweens mee;
     public GameObject BackGroundUpgrade, upgradeCharacter, upgradeBike;
 
 	void Awake () {
@@ -55,9 +55,9 @@ public class Menu_Bramevo : MonoBehaviour {
       iTween.MoveTo(GameObject.Find("UpgradeBtn"), iTween.Hash("x", .89, "time", .5, "delay", 1.800));
       iTween.MoveTo(GameObject.Find("Upgradebtn1"), iTween.Hash("x", .83, "time", .5, "delay", 1.400));
 
-      Menu_Bramevo.mee. BackGroundUpgrade.gameObject.SetActive(false);
-      Menu_Bramevo.mee.upgradeCharacter.gameObject.SetActive(false);
-      Menu_Bramevo.mee.upgradeBike.gameObject.SetActive(false);
+      mee.BackGroundUpgrade.SetActive(false);
+      mee.upgradeCharacter.SetActive(false);
+      mee.upgradeBike.SetActive(false);
       
   }
 
