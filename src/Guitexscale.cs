@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class Guitexscale : MonoBehaviour {
 
-	public static float ydashval, zval;
+	public static float widthdivisor, heightdivisor;
 
 	public static void buttoncalculations (float width, float height, float screenwidth, float screenheight) {
-		ydashval = screenwidth / width;
-		zval = screenwidth / height;
+		widthdivisor = screenwidth / width;
+		heightdivisor = screenwidth / height;
 	}
 }

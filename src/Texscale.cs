@@ -6,10 +6,10 @@ public class Texscale : MonoBehaviour
 	{
 		foreach(Transform child in transform) 
 		{
-			float txtsc = child.guiTexture.pixelInset.width,txth = child.guiTexture.pixelInset.height;
-			Guitexscale.buttoncalculations (txtsc, txth, 1280f, 720f);
+			float width = child.guiTexture.pixelInset.width,height = child.guiTexture.pixelInset.height;
+			Guitexscale.buttoncalculations (width, height, 1280f, 720f);
 			
-			child.guiTexture.pixelInset = new Rect(0, 0, Screen.width/Guitexscale.ydashval, Screen.width/Guitexscale.zval);
+			child.guiTexture.pixelInset = new Rect(0, 0, Screen.width/Guitexscale.widthdivisor, Screen.width/Guitexscale.heightdivisor);
 		}
 	}
 }

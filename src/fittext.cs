@@ -1,10 +1,10 @@
 using UnityEngine;
 
 public class fittext : MonoBehaviour {
-	GUITexture aa;
+	GUITexture texture;
 	void Start () {
 		if(transform.parent!=null && transform.parent.name!="NewLevelComplete")
 			name=name+"a_"+transform.parent.name;
-		aa=GUIItils.FindAndFit(name);
+		texture=GUIItils.FindAndFit(name);
 	}
 }
