@@ -122,11 +122,10 @@ public class Levelcompletenew : MonoBehaviour
 		print ("Score to assign" + scoretoassign);
 		
 		PlayerPrefs.SetInt (gameEnum.Earnedcash, PlayerPrefs.GetInt (gameEnum.Earnedcash) + scoretoassign);
-		float a =0;
 
-		Uihitcontroller.Finalscore =a;
-		Uihitcontroller.Stuntscore=a;
-		Uihitcontroller.Addedscore =a;
+		Uihitcontroller.Finalscore =0;
+		Uihitcontroller.Stuntscore=0;
+		Uihitcontroller.Addedscore =0;
 	}
 
 	void RateMeUITween(){

@@ -50,7 +50,7 @@ public class OBMENOInAppManager : MonoBehaviour {
 
     void queryInventorySucceededEvent( List<GooglePurchase> purchases, List<GoogleSkuInfo> skus ) {
         storeProducts = skus;
-		Debug.Log (string.Format("queryInventorySucceededEvent.=="));
+		Debug.Log ("queryInventorySucceededEvent.==");
         Prime31.Utils.logObject( purchases );
         Prime31.Utils.logObject (skus);
       

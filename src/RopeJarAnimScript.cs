@@ -16,23 +16,23 @@ public class RopeJarAnimScript : MonoBehaviour {
 	void Start () {
 		if(!ismoveto)
 		{
-			iTween.RotateTo(this.transform.gameObject, iTween.Hash(axis, -Rotatevalue,"time", time,"easeType", "easeInOutQuad","OnComplete","onComp1"));
+			iTween.RotateTo(gameObject, iTween.Hash(axis, -Rotatevalue,"time", time,"easeType", "easeInOutQuad","OnComplete","onComp1"));
 		}
 		else{
-			iTween.MoveTo(this.transform.gameObject, iTween.Hash(moveaxis,movefrom, "time",movetime, "easeType","easeInOutQuad","OnComplete","onComp3"));
+			iTween.MoveTo(gameObject, iTween.Hash(moveaxis,movefrom, "time",movetime, "easeType","easeInOutQuad","OnComplete","onComp3"));
 		}
 	}
 	
 	void onComp1(){
-		iTween.RotateTo(this.transform.gameObject, iTween.Hash(axis, Rotatevalue,"time", time,"easeType", "easeInOutQuad","OnComplete","onComp2"));
+		iTween.RotateTo(gameObject, iTween.Hash(axis, Rotatevalue,"time", time,"easeType", "easeInOutQuad","OnComplete","onComp2"));
 	}
 	void onComp2(){
-		iTween.RotateTo(this.transform.gameObject, iTween.Hash(axis, -Rotatevalue,"time", time,"easeType", "easeInOutQuad","OnComplete","onComp1"));
+		iTween.RotateTo(gameObject, iTween.Hash(axis, -Rotatevalue,"time", time,"easeType", "easeInOutQuad","OnComplete","onComp1"));
 	}					 
 	void onComp3(){
-		iTween.MoveTo(this.transform.gameObject, iTween.Hash(moveaxis,movefrom, "time",movetime,"easeType","easeInOutQuad","OnComplete","onComp4"));
+		iTween.MoveTo(gameObject, iTween.Hash(moveaxis,movefrom, "time",movetime,"easeType","easeInOutQuad","OnComplete","onComp4"));
 	}
 	void onComp4(){
-		iTween.MoveTo(this.transform.gameObject, iTween.Hash(moveaxis,moveto, "time",movetime,"easeType","easeInOutQuad","OnComplete","onComp3"));
+		iTween.MoveTo(gameObject, iTween.Hash(moveaxis,moveto, "time",movetime,"easeType","easeInOutQuad","OnComplete","onComp3"));
 	}
 }

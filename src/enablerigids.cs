@@ -16,7 +16,7 @@ public class enablerigids : MonoBehaviour {
 		yield return new WaitForSeconds(1);
 		foreach(Transform t in blastobj){
 				GameObject blast;
-				blast=Instantiate(blasteffect.gameObject,t.transform.position,t.transform.rotation)as GameObject;
+				blast=Instantiate(blasteffect.gameObject,t.position,t.rotation)as GameObject;
 				Destroy(blast,1f);
 				t.gameObject.AddComponent<Rigidbody>();
 				t.gameObject.rigidbody.mass=.1f;
